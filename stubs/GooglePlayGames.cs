@@ -17,8 +17,8 @@ namespace GooglePlayGames.OurUtils
 
 namespace GooglePlayGames.BasicApi
 {
-    public enum ResponseStatus { Success = 1, InternalError = -2 }
-    public enum CommonStatusCodes { Success = 0, InternalError = 8 }
+    public enum ResponseStatus { }
+    public enum CommonStatusCodes { }
     public struct PlayGamesClientConfiguration { }
     public class PlayerStats { }
 }
@@ -48,7 +48,7 @@ namespace GooglePlayGames.Native.Cwrapper
 {
     public static class CommonErrorStatus
     {
-        public enum ResponseStatus { Valid = 1, InternalError = -2, Timeout = -5 }
+        public enum ResponseStatus { }
     }
 
     public static class VideoManager
