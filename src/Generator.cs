@@ -17,18 +17,21 @@ public class Generator : MonoBehaviour {
 			s.Clear ();
 		}
 		// Platforms rise on the left and fall on the right, so a stuck blob rides its platform.
-		streams = new PlatStream[] {
-			new PlatStream (-8, -4.5f, 8, speed, Dir.Up, plat),
-			new SpikeStream (-8, -4.5f, 8, -4.5f, speed, Dir.Up, Dir.Up, spike),
-			new PlatStream (8, 4.5f, -8, speed, Dir.Down, plat),
-			new SpikeStream (8, 4.5f, -8, 4.5f, speed, Dir.Down, Dir.Down, spike)
-		};
-		// A spike every other gap, half a gap after a platform, so that none covers one.
-		for (int i = 1; i < streams.Length; i += 2) {
-			streams [i].gap = streams [i - 1].gap * 2;
-			streams [i].toNext = streams [i - 1].gap / 2;
-		}
+		streams = new PlatStream[4];
+		Wall (0, -4.5f, -8, 8, Dir.Up);
+		Wall (2, 4.5f, 8, -8, Dir.Down);
 		SetColor (fog);
+	}
+
+	/// <summary>
+	/// Puts a platform stream at index i and its spike stream after it, sharing spawn and destroy y.
+	/// </summary>
+	void Wall (int i, float x, float spY, float destY, Dir direction) {
+		PlatStream plats = streams [i] = new PlatStream (spY, x, destY, speed, direction, plat);
+		PlatStream spikes = streams [i + 1] = new SpikeStream (spY, x, destY, x, speed, direction, direction, spike);
+		// A spike every other gap, half a gap after a platform, so that none covers one.
+		spikes.gap = plats.gap * 2;
+		spikes.toNext = plats.gap / 2;
 	}
 
 	void Update () {
