@@ -101,6 +101,8 @@ public static class Player
             touch.x -= Mathf.Sign(touch.x) * 0.5f;
             blob.transform.position = touch;
             rb.velocity = Vector2.zero;
+            // The flight takes at least a frame, so the blob sees that it crossed.
+            Frame();
         }
         point.SendMessage("OnCollisionEnter2D", new Collision2D(target));
         return true;

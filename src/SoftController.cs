@@ -181,9 +181,9 @@ public class SoftController : MonoBehaviour {
     {
         if( collision.gameObject.tag == "platform" )
         {
-            // Only the first contact attaches. Hits while the joint is enabled neither score nor
-            // spawn a ring.
-            if (!spring.enabled)
+            // Only the first contact attaches, and only after crossing to the other side. Other hits
+            // neither score nor spawn a ring.
+            if (!spring.enabled && canGetStuck)
             {
                 Vector2 size = collision.gameObject.GetComponent<BoxCollider2D>().size;
                 // Clamps the anchor's y to half the platform height. For example, size.y of 2

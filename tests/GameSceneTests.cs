@@ -35,6 +35,13 @@ public class GameSceneTests : Fresh
         Assert.Contains("sound squish", state);
         Assert.Single(Live("ring"));
         Assert.Contains("score 1", Run("hit platform"));
+        // A launch that touches its own wall again, before crossing, does not stick.
+        GameObject own = Live("platform").First(p => p.transform.position.x > 0);
+        Run("tap", "wait 10");
+        PointCollider.gameObject.SendMessage("OnCollisionEnter2D", new Collision2D(own));
+        Assert.Contains("score 1 | rings 0 (saved 0) | blob flying", Run("wait 1"));
+        Assert.Single(Live("ring"));
+        Assert.Contains("score 2", Run("hit platform"));
     }
 
     [Fact]
