@@ -30,8 +30,6 @@ public class BG : MonoBehaviour {
 
 		mesh = GetComponent<MeshFilter> ();
 
-		float aspectRatio = (float)Screen.width / (float)Screen.height;
-
 	}
 	
 	void Start () {
@@ -58,7 +56,7 @@ public class BG : MonoBehaviour {
 			// the fade stops.
 			if (f > 1) {
 				lerping = false;
-				Array.Copy(targetColors, curColors, 5);
+				Array.Copy(targetColors, curColors, curColors.Length);
 			}
 		}
 	}
@@ -102,7 +100,7 @@ public class BG : MonoBehaviour {
 		mesh.mesh.colors32 = colors;
 
 		if (gen != null) {
-			gen.SetColor((Color32) fog);
+			gen.SetColor(fog);
 		}
 	}
 

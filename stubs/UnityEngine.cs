@@ -221,11 +221,6 @@ namespace UnityEngine
         public static Touch GetTouch(int index) => touches[index];
     }
 
-    public static class Screen
-    {
-        public static int width = 1080, height = 1920;
-    }
-
     public static class Application
     {
         public static string persistentDataPath = Directory.CreateDirectory(
