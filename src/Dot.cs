@@ -21,8 +21,8 @@ public class Dot {
 	/// saved data means.
 	/// </summary>
 	public static Dot[] dots = new Dot[] {
-		new Dot ("Circle", new int[] {16777215,0}, new double[]{1,1},5),
-		new Dot ("Square", new int[] {65408,0x80FF}, new double[]{1,
+		new Dot ("Circle", new int[] {0xFFFFFF,0}, new double[]{1,1},5),
+		new Dot ("Square", new int[] {0xFF80,0x80FF}, new double[]{1,
 			1},6),
 		new Dot ("Basketball", new int[] {0xfd801b,0}, new double[]{6,
 			1},6),
