@@ -48,22 +48,22 @@ public class SoundHandler : MonoBehaviour {
         AudioClip myClip = null;
         // Pitch varies from 0.8 to 1.2 on each play, except click, resume and dot, which use fixed
         // pitches. Unknown names play nothing.
-        float randomness = Random.Range(.8f,1.2f);
+        float pitch = Random.Range(.8f,1.2f);
 
         switch( clip )
         {
-            case "click":   myClip = click; randomness = 1; break;
-            case "resume":	myClip = click; randomness = 1.1f; break;
+            case "click":   myClip = click; pitch = 1; break;
+            case "resume":	myClip = click; pitch = 1.1f; break;
             case "squish":  myClip = sq1; break;
             case "splash":  myClip = splash; break;
             case "ring":    myClip = ring; break;
-            case "dot":     myClip = dot; randomness = 1.5f; break;
+            case "dot":     myClip = dot; pitch = 1.5f; break;
         }
 
         if( myClip!=null )
         {
             audioSource.clip = myClip;
-            audioSource.pitch = randomness;
+            audioSource.pitch = pitch;
             audioSource.Play();
         }
     }
