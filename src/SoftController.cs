@@ -197,16 +197,16 @@ public class SoftController : MonoBehaviour {
                     relativeY = -adjustedY;
 
                 // +0.5 when the blob is at x <= 0, -0.5 when x > 0.
-                float xResult = 0.5f;
+                float anchorX = 0.5f;
                 if (transform.position.x > 0)
-                    xResult *= -1;
+                    anchorX *= -1;
 
                 spring.enabled = true;
                 spring.connectedBody = collision.rigidbody;
                 // Damping 0 with frequency 5 lets the joint wobble without settling.
                 spring.dampingRatio = 0;
                 spring.frequency = 5;
-                spring.connectedAnchor = new Vector2(xResult,relativeY);
+                spring.connectedAnchor = new Vector2(anchorX,relativeY);
                 // Auto-configure is turned off so the joint keeps the anchor set above.
                 spring.autoConfigureConnectedAnchor = false;
                 stuck = true;
